@@ -84,12 +84,13 @@ namespace MS8236DataView
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string str_source = Application.StartupPath + "\\Let's go Digital Regular.ttf";
+            string str_source = Path.Combine(Application.StartupPath, "Let's go Digital Regular.ttf");
+            string str_target = Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).FullName, "Let's go Digital Regular.ttf");
             // label2 is drawn in the "Let's go Digital" font. If the font file is absent from the
             // system font folder, it is copied there from the program folder.
-            if (!File.Exists(@"C:\Windows\Fonts\Let's go Digital Regular.ttf"))
+            if (!File.Exists(str_target))
             {
-                File.Copy(str_source, @"C:\Windows\Fonts\Let's go Digital Regular.ttf", true);
+                File.Copy(str_source, str_target, true);
             }
 
             mPane = zedGraphControl1.GraphPane;

@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+namespace MS8236DataView.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void WindowOpensAndLoadRunsToItsEnd()
+        {
+            using (Form1 form = Ui.Open())
+            {
+                Scale scale = Ui.Get<ZedGraphControl>(form, "zedGraphControl1").GraphPane.YAxis.Scale;
+                Assert.Equal(-600, scale.Min);
+                Assert.Equal(600, scale.Max);
+                Assert.True(Ui.Get<ToolStripButton>(form, "toolStripButton5").Enabled);
+                Assert.False(Ui.Get<ToolStripButton>(form, "toolStripButton6").Enabled);
+            }
+        }
+
+        [Fact]
+        public void FirstStartCopiesTheDigitFontAndKeepsTheWindowOpen()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(home);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DmmDataLogger.exe") + "\"");
+            start.UseShellExecute = false;
+            start.EnvironmentVariables["HOME"] = home;
+            using (Process program = Process.Start(start))
+            {
+                try
+                {
+                    string font = Path.Combine(home, ".fonts", "Let's go Digital Regular.ttf");
+                    for (int i = 0; i < 200 && !File.Exists(font) && !program.HasExited; i++)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    Assert.True(File.Exists(font));
+                    Assert.False(program.WaitForExit(3000));
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                    {
+                        program.Kill();
+                    }
+                    Directory.Delete(home, true);
+                }
+            }
+        }
+    }
+}
