@@ -132,12 +132,13 @@ namespace MS8236DataView
             }
             if (portNames.Length > 0)
             {
-                // The last port listed is preselected, and baud index 0 selects "2400".
+                // The last port listed is preselected.
                 toolStripComboBox1.SelectedIndex = portNames.Length - 1;
-                toolStripComboBox2.Items.Add("2400");
-                toolStripComboBox2.Items.Add("9600");
-                toolStripComboBox2.SelectedIndex = 0;
             }
+            // The baud list is filled whatever the port count, and index 0 selects "2400".
+            toolStripComboBox2.Items.Add("2400");
+            toolStripComboBox2.Items.Add("9600");
+            toolStripComboBox2.SelectedIndex = 0;
 
             toolStripButton5.Enabled = true;//start button enabled 
             toolStripButton6.Enabled = false;//stop butoon disabled 
@@ -1154,7 +1155,7 @@ namespace MS8236DataView
                         string[] portstr2 = comname[1].Split(')');
                         MySerialPort.PortName = portstr2[0];
                         // The baud text comes from the second combo box, which Form1_Load fills
-                        // with "2400" and "9600" only when ports exist.
+                        // with "2400" and "9600".
                         MySerialPort.BaudRate = Convert.ToInt32(toolStripComboBox2.Text);
                         MySerialPort.Open();
                     }

@@ -13,13 +13,13 @@ namespace MS8236DataView.Tests
         [Fact]
         public void WindowOpensAndLoadRunsToItsEnd()
         {
-            using (Form1 form = Ui.Open())
+            using (Window window = new Window())
             {
-                Scale scale = Ui.Get<ZedGraphControl>(form, "zedGraphControl1").GraphPane.YAxis.Scale;
+                Scale scale = window.Get<ZedGraphControl>("zedGraphControl1").GraphPane.YAxis.Scale;
                 Assert.Equal(-600, scale.Min);
                 Assert.Equal(600, scale.Max);
-                Assert.True(Ui.Get<ToolStripButton>(form, "toolStripButton5").Enabled);
-                Assert.False(Ui.Get<ToolStripButton>(form, "toolStripButton6").Enabled);
+                Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
+                Assert.False(window.Get<ToolStripButton>("toolStripButton6").Enabled);
             }
         }
 
