@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -12,18 +11,10 @@ namespace MS8236DataView.Tests
         {
             using (Window window = new Window())
             {
-                int n = 0;
-                while (File.Exists("/dev/ttyUSB" + n))
-                {
-                    n++;
-                }
-                string port = "/dev/ttyUSB" + n;
-                ToolStripComboBox ports = window.Get<ToolStripComboBox>("toolStripComboBox1");
-                File.Delete(port);
-                Process.Start("ln", "-s /dev/null " + port).WaitForExit();
+                string port = window.PlugIn("/dev/null");
                 try
                 {
-                    Assert.True(window.RunUntil(() => ports.Text == "ttyUSB" + n + " (" + port + ")", 2.5));
+                    Assert.Equal(Path.GetFileName(port) + " (" + port + ")", window.Get<ToolStripComboBox>("toolStripComboBox1").Text);
                     Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
                     Assert.Equal("2400", window.Get<ToolStripComboBox>("toolStripComboBox2").Text);
                 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -37,9 +39,95 @@ namespace MS8236DataView.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
-        public void Call(string handler)
+        /// <summary>
+        /// Runs a handler of Form1 and answers the dialogs it opens, in turn: a message box by the
+        /// button of that text, a file dialog by typing the path and accepting. Returns what each
+        /// dialog said.
+        /// </summary>
+        public List<string> Call(string handler, params string[] answers)
         {
-            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, new object[] { Form, EventArgs.Empty });
+            List<string> said = new List<string>();
+            Queue<string> left = new Queue<string>(answers);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms)
+                {
+                    if (dialog == Form || !dialog.Visible)
+                    {
+                        continue;
+                    }
+                    FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                    string answer = left.Count > 0 ? left.Dequeue() : null;
+                    foreach (Control control in dialog.Controls)
+                    {
+                        if (message == null && control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        {
+                            control.Text = answer;
+                        }
+                    }
+                    if (answer == null)
+                    {
+                        dialog.Close();
+                    }
+                    else if (message == null)
+                    {
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                    else
+                    {
+                        foreach (Control control in dialog.Controls)
+                        {
+                            if (control is Button && control.Text == answer)
+                            {
+                                ((Button)control).PerformClick();
+                            }
+                        }
+                    }
+                    return;
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, new object[] { Form, EventArgs.Empty });
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return said;
+        }
+
+        /// <summary>
+        /// Decodes a frame given by its bytes 6 to 21 in hex, after the header and bytes 4 and 5.
+        /// </summary>
+        public void Decode(string hex)
+        {
+            byte[] frame = Array.ConvertAll(("AA 55 52 24 00 00 " + hex).Split(' '), b => Convert.ToByte(b, 16));
+            typeof(Form1).GetMethod("DataTreat", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { frame, 0 });
+        }
+
+        /// <summary>
+        /// Links the first free /dev/ttyUSB&lt;n&gt; to the target, as a serial port that is plugged
+        /// in, and lets the window run until its port watcher lists it. Returns the link, which the
+        /// test removes.
+        /// </summary>
+        public string PlugIn(string target)
+        {
+            int n = 0;
+            while (File.Exists("/dev/ttyUSB" + n) || Directory.Exists("/dev/ttyUSB" + n))
+            {
+                n++;
+            }
+            string port = "/dev/ttyUSB" + n;
+            File.Delete(port);
+            Process.Start("ln", "-s " + target + " " + port).WaitForExit();
+            RunUntil(() => Get<ToolStripComboBox>("toolStripComboBox1").Items.Contains("ttyUSB" + n + " (" + port + ")"), 2.5);
+            return port;
         }
 
         /// <summary>
