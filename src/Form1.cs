@@ -1335,12 +1335,11 @@ namespace MS8236DataView
                     }
 
                     list.Clear();
-                    for (int i = 0; i < ValueBuffer.Length; i++)
+                    ValueIndex = Math.Min(dataGridView1.Rows.Count, ValueBuffer.Length);
+                    for (int i = 0; i < ValueIndex; i++)
                     {
                         int nx = TimeBuffer[i];
-                        // The cast to int drops the fraction, so 1.75 is plotted at 1. The live
-                        // plot in timer1_Tick keeps full doubles.
-                        int ny = (int)ValueBuffer[i];
+                        double ny = ValueBuffer[i];
                         list.Add(nx, ny);
                     }
                     zedGraphControl1.AxisChange();
@@ -1361,6 +1360,7 @@ namespace MS8236DataView
                 if (MessageBox.Show("New File if or not?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     this.dataGridView1.Rows.Clear();
+                    ValueIndex = 0;
                     list.Clear();//清除当前折线图上的所有数据
                     zedGraphControl1.AxisChange();
                     zedGraphControl1.Refresh();

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -30,40 +29,19 @@ namespace MS8236DataView.Tests
         [DllImport("libc")]
         static extern int close(int fd);
 
-        static string[] Rows(DataGridView table)
-        {
-            return table.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value + "|" + row.Cells[2].Value + "|" + row.Cells[3].Value).ToArray();
-        }
-
         [Fact]
         public void CaptureFromTheMeterStandInUntilStop()
         {
-            ProcessStartInfo start = new ProcessStartInfo("python3", "meter.py \"1.234 V DC\" \"-12.34 mV AC\"");
-            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            using (Process meter = Process.Start(start))
+            using (Meter meter = new Meter("1.234 V DC", "-12.34 mV AC"))
             using (Window window = new Window())
             {
-                try
-                {
-                    string port = meter.StandardOutput.ReadLine();
-                    ToolStripComboBox ports = window.Get<ToolStripComboBox>("toolStripComboBox1");
-                    Assert.True(window.RunUntil(() => ports.Items.Contains(Path.GetFileName(port) + " (" + port + ")"), 3));
-                    ports.SelectedItem = Path.GetFileName(port) + " (" + port + ")";
-                    Assert.Empty(window.Call("startToolStripMenuItem_Click"));
-                    Assert.False(window.Get<ToolStripButton>("toolStripButton5").Enabled);
-                    DataGridView table = window.Get<DataGridView>("dataGridView1");
-                    Assert.True(window.RunUntil(() => Rows(table).Contains("DC Voltage|1.234|V") && Rows(table).Contains("AC Voltage|-12.34|mV"), 5));
-                    window.Call("stopToolStripMenuItem_Click");
-                    Assert.False(window.Get<SerialPort>("MySerialPort").IsOpen);
-                    Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
-                }
-                finally
-                {
-                    Process.Start("kill", meter.Id.ToString()).WaitForExit();
-                    meter.WaitForExit();
-                }
+                window.Select(meter.Port);
+                Assert.Empty(window.Call("startToolStripMenuItem_Click"));
+                Assert.False(window.Get<ToolStripButton>("toolStripButton5").Enabled);
+                Assert.True(window.RunUntil(() => window.Table().Any(row => row.Contains("|DC Voltage|1.234|V|")) && window.Table().Any(row => row.Contains("|AC Voltage|-12.34|mV|")), 5));
+                window.Call("stopToolStripMenuItem_Click");
+                Assert.False(window.Get<SerialPort>("MySerialPort").IsOpen);
+                Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
             }
         }
 
@@ -75,6 +53,7 @@ namespace MS8236DataView.Tests
                 string port = window.PlugIn("/dev/null");
                 try
                 {
+                    window.Select(port);
                     Assert.NotEmpty(Assert.Single(window.Call("startToolStripMenuItem_Click", "OK")));
                     Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
                     Assert.False(window.Get<SerialPort>("MySerialPort").IsOpen);
@@ -99,6 +78,7 @@ namespace MS8236DataView.Tests
                 string port = window.PlugIn(Marshal.PtrToStringAnsi(ptsname(master)));
                 try
                 {
+                    window.Select(port);
                     Assert.Empty(window.Call("startToolStripMenuItem_Click"));
                     window.Get<System.Windows.Forms.Timer>("timer1").Stop();
                     byte[] data = Array.ConvertAll(received.Split(' '), b => Convert.ToByte(b, 16));

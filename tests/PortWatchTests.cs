@@ -14,7 +14,8 @@ namespace MS8236DataView.Tests
                 string port = window.PlugIn("/dev/null");
                 try
                 {
-                    Assert.Equal(Path.GetFileName(port) + " (" + port + ")", window.Get<ToolStripComboBox>("toolStripComboBox1").Text);
+                    ToolStripComboBox ports = window.Get<ToolStripComboBox>("toolStripComboBox1");
+                    Assert.True(window.RunUntil(() => ports.Text == Path.GetFileName(port) + " (" + port + ")", 2.5));
                     Assert.True(window.Get<ToolStripButton>("toolStripButton5").Enabled);
                     Assert.Equal("2400", window.Get<ToolStripComboBox>("toolStripComboBox2").Text);
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,6 +12,33 @@ using Xunit;
 
 namespace MS8236DataView.Tests
 {
+    /// <summary>
+    /// The meter's stand-in, stubs/meter.py, sending the readings in turn on its own port until
+    /// it is disposed.
+    /// </summary>
+    sealed class Meter : IDisposable
+    {
+        readonly Process process;
+        public readonly string Port;
+
+        public Meter(params string[] readings)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("python3", "meter.py \"" + string.Join("\" \"", readings) + "\"");
+            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            process = Process.Start(start);
+            Port = process.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", process.Id.ToString()).WaitForExit();
+            process.WaitForExit();
+            process.Dispose();
+        }
+    }
+
     /// <summary>
     /// The real Form1, shown as Program.Main shows it, with its private controls and handlers in
     /// reach. Dispose also ends its port watcher, which Form1 itself only ends during a capture.
@@ -48,45 +76,35 @@ namespace MS8236DataView.Tests
         {
             List<string> said = new List<string>();
             Queue<string> left = new Queue<string>(answers);
+            HashSet<Form> answered = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form dialog in Application.OpenForms)
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(open => open != Form && open.Visible);
+                if (dialog == null || answered.Contains(dialog))
                 {
-                    if (dialog == Form || !dialog.Visible)
-                    {
-                        continue;
-                    }
-                    FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
-                    string answer = left.Count > 0 ? left.Dequeue() : null;
-                    foreach (Control control in dialog.Controls)
-                    {
-                        if (message == null && control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
-                        {
-                            control.Text = answer;
-                        }
-                    }
-                    if (answer == null)
-                    {
-                        dialog.Close();
-                    }
-                    else if (message == null)
-                    {
-                        ((Button)dialog.AcceptButton).PerformClick();
-                    }
-                    else
-                    {
-                        foreach (Control control in dialog.Controls)
-                        {
-                            if (control is Button && control.Text == answer)
-                            {
-                                ((Button)control).PerformClick();
-                            }
-                        }
-                    }
                     return;
+                }
+                answered.Add(dialog);
+                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                string answer = left.Count > 0 ? left.Dequeue() : null;
+                Button button = dialog.Controls.OfType<Button>().FirstOrDefault(control => control.Text == answer);
+                ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(control => control.DropDownStyle == ComboBoxStyle.DropDown);
+                // The click is posted, so that the timer goes on ticking for a dialog that it opens.
+                if (message != null && button != null)
+                {
+                    dialog.BeginInvoke((MethodInvoker)button.PerformClick);
+                }
+                else if (message == null && answer != null)
+                {
+                    fileName.Text = answer;
+                    dialog.BeginInvoke((MethodInvoker)((Button)dialog.AcceptButton).PerformClick);
+                }
+                else
+                {
+                    dialog.Close();
                 }
             };
             timer.Start();
@@ -113,8 +131,7 @@ namespace MS8236DataView.Tests
 
         /// <summary>
         /// Links the first free /dev/ttyUSB&lt;n&gt; to the target, as a serial port that is plugged
-        /// in, and lets the window run until its port watcher lists it. Returns the link, which the
-        /// test removes.
+        /// in. Returns the link, which the test removes.
         /// </summary>
         public string PlugIn(string target)
         {
@@ -126,8 +143,36 @@ namespace MS8236DataView.Tests
             string port = "/dev/ttyUSB" + n;
             File.Delete(port);
             Process.Start("ln", "-s " + target + " " + port).WaitForExit();
-            RunUntil(() => Get<ToolStripComboBox>("toolStripComboBox1").Items.Contains("ttyUSB" + n + " (" + port + ")"), 2.5);
             return port;
+        }
+
+        /// <summary>
+        /// The table, a row a string with its eight cells joined by "|".
+        /// </summary>
+        public string[] Table()
+        {
+            List<string> rows = new List<string>();
+            foreach (DataGridViewRow row in Get<DataGridView>("dataGridView1").Rows)
+            {
+                List<string> cells = new List<string>();
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    cells.Add(cell.Value as string);
+                }
+                rows.Add(string.Join("|", cells));
+            }
+            return rows.ToArray();
+        }
+
+        /// <summary>
+        /// Lets the window run until its port watcher lists the port, and selects it.
+        /// </summary>
+        public void Select(string port)
+        {
+            string item = Path.GetFileName(port) + " (" + port + ")";
+            ToolStripComboBox ports = Get<ToolStripComboBox>("toolStripComboBox1");
+            Assert.True(RunUntil(() => ports.Items.Contains(item), 2.5));
+            ports.SelectedItem = item;
         }
 
         /// <summary>
