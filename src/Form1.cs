@@ -85,12 +85,20 @@ namespace MS8236DataView
         private void Form1_Load(object sender, EventArgs e)
         {
             string str_source = Path.Combine(Application.StartupPath, "Let's go Digital Regular.ttf");
-            string str_target = Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).FullName, "Let's go Digital Regular.ttf");
             // label2 is drawn in the "Let's go Digital" font. If the font file is absent from the
-            // system font folder, it is copied there from the program folder.
-            if (!File.Exists(str_target))
+            // system font folder, it is copied there from the program folder. Where that fails (no
+            // rights to the folder, or no font beside the program), label2 falls back to another
+            // font and the rest of the load goes on.
+            try
             {
-                File.Copy(str_source, str_target, true);
+                string str_target = Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).FullName, "Let's go Digital Regular.ttf");
+                if (!File.Exists(str_target))
+                {
+                    File.Copy(str_source, str_target, true);
+                }
+            }
+            catch (Exception)
+            {
             }
 
             mPane = zedGraphControl1.GraphPane;
@@ -192,6 +200,8 @@ namespace MS8236DataView
                         toolStripComboBox1.SelectedIndex = toolStripComboBox1.Items.Count - 1;
                         toolStripButton5.Enabled = true;//start button enabled 
                         toolStripButton6.Enabled = false;//stop butoon disabled 
+                        startToolStripMenuItem.Enabled = true;
+                        stopToolStripMenuItem.Enabled = false;
                         timer1.Stop();
                         RunStopStatus = false;
                         toolStripComboBox1.Enabled = true;
@@ -972,9 +982,9 @@ namespace MS8236DataView
 
             val = val.Replace(" ", "");
             // A display containing "L" cannot be parsed as a number. It is pinned to the current
-            // axis minimum when it also holds "-", and to the maximum otherwise. An all-blank
-            // display leaves an empty string here, which Convert.ToSingle rejects with a
-            // FormatException.
+            // axis minimum when it also holds "-", and to the maximum otherwise. A display with
+            // no number in it at all (all blank, or dashes) gives NaN, a point the plot leaves
+            // out; openToolStripMenuItem_Click reads its saved value back the same way.
             string[] tmp = val.Split('L');
             if (tmp.Length > 1)
             {
@@ -990,7 +1000,7 @@ namespace MS8236DataView
             }
             else
             {
-                temp = Convert.ToSingle(val);
+                temp = float.TryParse(val, out temp) ? temp : float.NaN;
             }
 
             // ValueBuffer and TimeBuffer form a 50-entry sliding window. ValueIndex counts up to
@@ -1256,17 +1266,30 @@ namespace MS8236DataView
                     string newFilepath = openFileDialog1.FileName;
                     StreamReader reader = new StreamReader(newFilepath);
                     this.dataGridView1.Rows.Clear();
-                    while (!reader.EndOfStream)
+                    // The file is closed once its lines are read, also when a line does not fit
+                    // the table.
+                    try
                     {
-                        string temp = reader.ReadLine();
-                        string[] readbuff = temp.Split('$');
-                        int rowindex = this.dataGridView1.Rows.Add();
-                        for (int j = 0; j < readbuff.Length; j++)
+                        while (!reader.EndOfStream)
                         {
-                            dataGridView1.Rows[rowindex].Cells[j].Value = readbuff[j];
+                            string temp = reader.ReadLine();
+                            string[] readbuff = temp.Split('$');
+                            int rowindex = this.dataGridView1.Rows.Add();
+                            for (int j = 0; j < readbuff.Length; j++)
+                            {
+                                dataGridView1.Rows[rowindex].Cells[j].Value = readbuff[j];
+                            }
                         }
                     }
-                    dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0];
+                    finally
+                    {
+                        reader.Close();
+                    }
+                    // An empty file, as Save writes for an empty table, leaves no row to select.
+                    if (dataGridView1.Rows.Count > 0)
+                    {
+                        dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0];
+                    }
                     // Only the last 50 rows are loaded into the plot window. With fewer rows, z
                     // becomes 0 and every row is loaded from the start.
                     int z = dataGridView1.Rows.Count - ValueBuffer.Length;
@@ -1294,7 +1317,7 @@ namespace MS8236DataView
                             }
                             else
                             {
-                                temp = Convert.ToSingle(val);
+                                temp = float.TryParse(val, out temp) ? temp : float.NaN;
                             }
 
                             ValueBuffer[i] = temp;
@@ -1326,7 +1349,7 @@ namespace MS8236DataView
                             }
                             else
                             {
-                                temp = Convert.ToSingle(val);
+                                temp = float.TryParse(val, out temp) ? temp : float.NaN;
                             }
 
                             ValueBuffer[i] = temp;
@@ -1344,7 +1367,6 @@ namespace MS8236DataView
                     }
                     zedGraphControl1.AxisChange();
                     zedGraphControl1.Refresh();
-                    reader.Close();
                 }
             }
             else

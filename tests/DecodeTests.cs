@@ -84,6 +84,17 @@ namespace MS8236DataView.Tests
         }
 
         [Fact]
+        public void BlankDisplayAddsItsRowButNoPoint()
+        {
+            using (Window window = new Window())
+            {
+                window.Decode("00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 08");
+                Assert.StartsWith("0|DC Voltage|    |V|", window.Table()[0]);
+                Assert.True(double.IsNaN(window.Get<double[]>("ValueBuffer")[window.Get<int>("ValueIndex") - 1]));
+            }
+        }
+
+        [Fact]
         public void MarksBarAndTheirCellsFollowTheirBits()
         {
             using (Window window = new Window())

@@ -35,13 +35,19 @@ namespace MS8236DataView.Tests
         public void OpenReadsTheTableAndPlotsItsTrueValues()
         {
             string file = NewPath(".MDT");
-            File.WriteAllLines(file, new[] { "0$DC Voltage$1.75$V$$$10:00:00$2026-12-14", "1$DC Voltage$-2.5$V$REL$$10:00:01$2026-12-14" });
+            File.WriteAllLines(file, new[] { "0$DC Voltage$1.75$V$$$10:00:00$2026-12-14", "1$DC Voltage$-2.5$V$REL$$10:00:01$2026-12-14", "2$$- ---$$$$10:00:02$2026-12-14" });
+            string empty = NewPath(".MDT");
+            File.WriteAllText(empty, "");
             using (Window window = new Window())
             {
                 Assert.Equal(new[] { "File Open" }, window.Call("openToolStripMenuItem_Click", file));
-                Assert.Equal(new[] { "0|DC Voltage|1.75|V|||10:00:00|2026-12-14", "1|DC Voltage|-2.5|V|REL||10:00:01|2026-12-14" }, window.Table());
+                Assert.Equal(new[] { "0|DC Voltage|1.75|V|||10:00:00|2026-12-14", "1|DC Voltage|-2.5|V|REL||10:00:01|2026-12-14", "2||- ---||||10:00:02|2026-12-14" }, window.Table());
                 PointPairList points = window.Get<PointPairList>("list");
-                Assert.Equal(new[] { "0 1.75", "1 -2.5" }, points.Select(point => point.X + " " + point.Y));
+                Assert.Equal(new[] { "0 1.75", "1 -2.5", "2 NaN" }, points.Select(point => point.X + " " + point.Y));
+                // An empty file, as Save writes for an empty table, opens to an empty table and plot.
+                window.Call("openToolStripMenuItem_Click", empty);
+                Assert.Empty(window.Table());
+                Assert.Empty(points);
             }
         }
 

@@ -13,8 +13,13 @@ namespace MS8236DataView.Tests
         [Fact]
         public void WindowOpensAndLoadRunsToItsEnd()
         {
+            // The test host's folder is not the program's and holds no digit font, so with none
+            // in the fonts folder either, Form1_Load's copy fails.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "Let's go Digital Regular.ttf"));
             using (Window window = new Window())
             {
+                Assert.Equal(2, window.Get<ToolStripComboBox>("toolStripComboBox2").Items.Count);
+                Assert.True(window.Get<Thread>("ComCheckThread").IsAlive);
                 Scale scale = window.Get<ZedGraphControl>("zedGraphControl1").GraphPane.YAxis.Scale;
                 Assert.Equal(-600, scale.Min);
                 Assert.Equal(600, scale.Max);

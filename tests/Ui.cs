@@ -49,14 +49,6 @@ namespace MS8236DataView.Tests
 
         public Window()
         {
-            // The test host is not the program folder that Form1_Load copies the digit font
-            // from, so the font is put where a first start of the program leaves it.
-            string font = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "Let's go Digital Regular.ttf");
-            if (!File.Exists(font))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(font));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Let's go Digital Regular.ttf"), font);
-            }
             Form = new Form1();
             Form.Show();
             Application.DoEvents();
