@@ -72,7 +72,7 @@ namespace MS8236DataView
             //需要保存
             if (SaveDataFlag)
             {
-                // SaveDataFlag is set after any decoded frame, and the shown code never clears it.
+                // SaveDataFlag is set after any decoded frame, and nothing clears it.
                 // The prompt therefore appears after every session that received data, even after
                 // a save.
                 if (MessageBox.Show("Save Data if or not?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -378,8 +378,7 @@ namespace MS8236DataView
                 DispTemp = "L" + DispTemp;
             if ((buf[9] & 0x80) != 0)
                 DispTemp = "." + DispTemp;
-            // Per the existing comment, bit 0x08 of buf[10] is the minus sign, and it is prepended
-            // after all four digits.
+            // Bit 0x08 of buf[10] is the minus sign, and it is prepended after all four digits.
             if ((buf[10] & 0x08) != 0)//负号
                 DispTemp = "-" + DispTemp;
 
