@@ -194,8 +194,7 @@ namespace MS8236DataView
                         toolStripComboBox1.Items.Clear();
                         for (int i = 0; i < portNames.Length; i++)
                         {
-                            string name = portNames[i];
-                            toolStripComboBox1.Items.Add(name);
+                            toolStripComboBox1.Items.Add(portNames[i]);
                         }
                         toolStripComboBox1.SelectedIndex = toolStripComboBox1.Items.Count - 1;
                         toolStripButton5.Enabled = true;//start button enabled 
@@ -296,7 +295,6 @@ namespace MS8236DataView
             label1.Text = tempstr;
 
             string Function = "";
-            string strDisplay = "";
             string Unit = "";
             string DispTemp, RecDatas;
             int DispLength, code, j;
@@ -1081,7 +1079,6 @@ namespace MS8236DataView
                     DAT = new byte[MySerialPort.BytesToRead];
                     MySerialPort.Read(DAT, 0, DAT.Length);
 
-                    J = 0;
                     // The loop scans for the four-byte frame header. If it is not found, the loop
                     // ends with J = Length-3, so only 3 bytes remain and the block below is
                     // skipped, which discards this read. Only the first frame found is decoded,
@@ -1139,9 +1136,7 @@ namespace MS8236DataView
             list.Clear();
             for (J = 0; J < ValueIndex; J++)
             {
-                int nx = TimeBuffer[J];
-                double ny = ValueBuffer[J];
-                list.Add(nx, ny);
+                list.Add(TimeBuffer[J], ValueBuffer[J]);
             }
             zedGraphControl1.AxisChange();
             zedGraphControl1.Refresh();
@@ -1360,9 +1355,7 @@ namespace MS8236DataView
                     ValueIndex = Math.Min(dataGridView1.Rows.Count, ValueBuffer.Length);
                     for (int i = 0; i < ValueIndex; i++)
                     {
-                        int nx = TimeBuffer[i];
-                        double ny = ValueBuffer[i];
-                        list.Add(nx, ny);
+                        list.Add(TimeBuffer[i], ValueBuffer[i]);
                     }
                     zedGraphControl1.AxisChange();
                     zedGraphControl1.Refresh();
