@@ -1220,7 +1220,7 @@ namespace MS8236DataView
             if (!RunStopStatus)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
-                saveFileDialog.Filter = "Data File(*." + "MDT" + ")|*." + "MDT";
+                saveFileDialog.Filter = "Data File(*.MDT)|*.MDT";
                 saveFileDialog.Title = "File Save";
                 saveFileDialog.FileName = "NewData.MDT";//指定默认的文件名
                 if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
@@ -1252,7 +1252,7 @@ namespace MS8236DataView
             if (!RunStopStatus)
             {
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
-                openFileDialog1.Filter = "Data File(*." + "MDT" + ")|*." + "MDT";
+                openFileDialog1.Filter = "Data File(*.MDT)|*.MDT";
                 openFileDialog1.Title = "File Open";
                 openFileDialog1.FileName = "NewData.MDT";//指定默认的文件名
                 if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileName != "")
