@@ -1092,13 +1092,13 @@ namespace MS8236DataView
                     }
                     if (DAT.Length - J >= 22)
                     {
-                        byte[] A = new byte[22];
-                        Array.Copy(DAT, J, A, 0, A.Length);
-                        if (A.Length >= 22)
+                        byte[] frame = new byte[22];
+                        Array.Copy(DAT, J, frame, 0, frame.Length);
+                        if (frame.Length >= 22)
                         {
-                            if (A[0] == 0xAA && A[1] == 0x55 && A[2] == 0x52 && A[3] == 0x24)
+                            if (frame[0] == 0xAA && frame[1] == 0x55 && frame[2] == 0x52 && frame[3] == 0x24)
                             {
-                                DataTreat(A, 0);
+                                DataTreat(frame, 0);
                                 SaveDataFlag = true;
                             }
                             else
@@ -1113,13 +1113,13 @@ namespace MS8236DataView
                 }
                 else if (MySerialPort.BytesToRead == 22)
                 {
-                    byte[] A = new byte[22];
-                    MySerialPort.Read(A, 0, 22);
+                    byte[] frame = new byte[22];
+                    MySerialPort.Read(frame, 0, frame.Length);
                     // If exactly 22 bytes do not start with the header, whatever else is waiting
                     // is drained. The next frame is then looked for in fresh data.
-                    if (A[0] == 0xAA && A[1] == 0x55 && A[2] == 0x52 && A[3] == 0x24)
+                    if (frame[0] == 0xAA && frame[1] == 0x55 && frame[2] == 0x52 && frame[3] == 0x24)
                     {
-                        DataTreat(A, 0);
+                        DataTreat(frame, 0);
                         SaveDataFlag = true;
                     }
                     else
