@@ -69,6 +69,9 @@ namespace MS8236DataView.Tests
             List<string> said = new List<string>();
             Queue<string> left = new Queue<string>(answers);
             HashSet<Form> answered = new HashSet<Form>();
+            // Mono's file dialog opens in the folder it last used, kept in ~/.mono/mwf_config; where
+            // that is gone, in ~/Desktop, and where that is missing too, it refuses a typed path.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate
